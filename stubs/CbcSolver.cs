@@ -62,8 +62,8 @@ internal partial class Module1 {
         for (string line; (line = commands.ReadLine()) != null;)
           input.WriteLine(line);
         input.Close();
-      } catch (IOException) {
-        // cbc has ended (quit) before all lines were sent.
+      } catch (Exception e) when (e is IOException or ObjectDisposedException) {
+        // cbc has ended (quit), and the run with it, before all lines were sent.
       }
     });
   }

@@ -14,7 +14,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void gej(void* _Ptr) {
-    NativeMemory.Free(_Ptr);
+    delete(_Ptr);
   }
 
   internal static unsafe void delete(void* _Ptr) {
