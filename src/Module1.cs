@@ -115,19 +115,19 @@ internal partial class Module1 {
   }
 
 
-  internal static void InitAsxHandle() {
+  internal static void InitAsx() {
     asx = fxo();
   }
 
-  internal static void InitAtyHandle() {
+  internal static void InitAty() {
     aty = fxp();
   }
 
-  internal static void InitAvkHandle() {
+  internal static void InitAvk() {
     avk = fxn();
   }
 
-  internal static void InitAtpHandle() {
+  internal static void InitAtp() {
     atp = fxn();
   }
 
@@ -199,7 +199,7 @@ internal partial class Module1 {
   }
 
   /// <summary>
-  /// Copies whatever aty holds at the time of the call. If InitAtyHandle has not run yet, its
+  /// Copies whatever aty holds at the time of the call. If InitAty has not run yet, its
   /// earlier value is copied.
   /// </summary>
   internal static void CopyAtyToAtm() {
@@ -682,24 +682,24 @@ internal partial class Module1 {
   }
 
 
-  internal static void InitCjyHandle() {
+  internal static void InitCjy() {
     cjy = fxo();
   }
 
-  internal static void InitCkeHandle() {
+  internal static void InitCke() {
     cke = fxp();
   }
 
-  internal static void InitCkiHandle() {
+  internal static void InitCki() {
     cki = fxn();
   }
 
-  internal static void InitCkcHandle() {
+  internal static void InitCkc() {
     ckc = fxn();
   }
 
   /// <summary>
-  /// Copies whatever cke holds at call time, so it must follow InitCkeHandle to get the new handle.
+  /// Copies whatever cke holds at call time, so it must follow InitCke to get its value.
   /// </summary>
   internal static void CopyCkeToCkb() {
     ckb = cke;
@@ -729,19 +729,19 @@ internal partial class Module1 {
   }
 
 
-  internal static void InitCqrHandle() {
+  internal static void InitCqr() {
     cqr = fxo();
   }
 
-  internal static void InitCsaHandle() {
+  internal static void InitCsa() {
     csa = fxp();
   }
 
-  internal static void InitCtfHandle() {
+  internal static void InitCtf() {
     ctf = fxn();
   }
 
-  internal static void InitCrsHandle() {
+  internal static void InitCrs() {
     crs = fxn();
   }
 
@@ -774,7 +774,7 @@ internal partial class Module1 {
   }
 
   /// <summary>
-  /// Copies whatever csa holds at call time, so it must follow InitCsaHandle to get the new handle.
+  /// Copies whatever csa holds at call time, so it must follow InitCsa to get its value.
   /// </summary>
   internal static void CopyCsaToCrr() {
     crr = csa;
@@ -1101,24 +1101,24 @@ internal partial class Module1 {
     return 0;
   }
 
-  internal static void InitDnmHandle() {
+  internal static void InitDnm() {
     dnm = fxo();
   }
 
-  internal static void InitDnrHandle() {
+  internal static void InitDnr() {
     dnr = fxp();
   }
 
-  internal static void InitDntHandle() {
+  internal static void InitDnt() {
     dnt = fxn();
   }
 
-  internal static void InitDnpHandle() {
+  internal static void InitDnp() {
     dnp = fxn();
   }
 
   /// <summary>
-  /// Copies whatever dnr holds at call time, so it must follow InitDnrHandle to get the new handle.
+  /// Copies whatever dnr holds at call time, so it must follow InitDnr to get its value.
   /// </summary>
   internal static void CopyDnrToDno() {
     dno = dnr;

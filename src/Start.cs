@@ -8,7 +8,7 @@ internal partial class Module1 {
   internal static uint awy;
   internal static double avm;
 
-  // The numeric limits, set by the Init…Handle methods, each group followed by its copy.
+  // The numeric limits, set by the Init… methods, each group followed by its copy.
   internal static double asx, aty, atp, atm;
   internal static int avk;
   internal static double cjy, cke, ckc, ckb;
@@ -37,25 +37,25 @@ internal partial class Module1 {
   /// The module's start: each Copy… runs after the Init… it copies from.
   /// </summary>
   static Module1() {
-    InitAsxHandle();
-    InitAtyHandle();
-    InitAvkHandle();
-    InitAtpHandle();
+    InitAsx();
+    InitAty();
+    InitAvk();
+    InitAtp();
     CopyAtyToAtm();
-    InitCjyHandle();
-    InitCkeHandle();
-    InitCkiHandle();
-    InitCkcHandle();
+    InitCjy();
+    InitCke();
+    InitCki();
+    InitCkc();
     CopyCkeToCkb();
-    InitCqrHandle();
-    InitCsaHandle();
-    InitCtfHandle();
-    InitCrsHandle();
+    InitCqr();
+    InitCsa();
+    InitCtf();
+    InitCrs();
     CopyCsaToCrr();
-    InitDnmHandle();
-    InitDnrHandle();
-    InitDntHandle();
-    InitDnpHandle();
+    InitDnm();
+    InitDnr();
+    InitDnt();
+    InitDnp();
     CopyDnrToDno();
     InitCbcReadCommand();
   }
