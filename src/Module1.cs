@@ -4,20 +4,18 @@ using System.Runtime.CompilerServices;
 
 internal partial class Module1 {
   internal static unsafe sbyte* strchr(sbyte* _Str, int _Ch) {
-    return gzi((sbyte*)_Str, (int)_Ch);
+    return gzi(_Str, _Ch);
   }
 
   internal static unsafe sbyte* strstr(sbyte* _Str, sbyte* _SubStr) {
-    return gzj((sbyte*)_Str, (sbyte*)_SubStr);
+    return gzj(_Str, _SubStr);
   }
 
   /// <summary>
   /// Placement form: size is ignored and _Where is returned unchanged. Nothing is allocated.
   /// </summary>
   internal static unsafe void* @new(ulong size, void* _Where) {
-    void* result = (void*)_Where;
-    nint num = (nint)result;
-    return (void*)num;
+    return _Where;
   }
 
   internal static unsafe void delete(void* _Ptr, void* place) {
@@ -33,7 +31,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe std._Container_base_aux* GetAuxContainer(std._Aux_cont* _This) {
-    return (std._Container_base_aux*)(nint)(*(long*)_This);
+    return *(std._Container_base_aux**)_This;
   }
 
   internal static unsafe std._Container_base_aux* ContainerBaseSelf(std._Container_base_aux* _This) {
@@ -95,22 +93,22 @@ internal partial class Module1 {
   /// Picks '/' or '\\' by looking at the first character of the current working directory.
   /// </summary>
   internal static unsafe sbyte CoinFindDirSeparator() {
-    sbyte* ptr = (sbyte*)0;
+    sbyte* ptr = null;
     int num = 1000;
     // The buffer starts at 1000 bytes and doubles after each failed _getcwd (1000, 2000, 4000,
     // ...). The failed buffer is freed before the next try.
     while (true) {
       ptr = (sbyte*)gfv((ulong)num);
-      if (_getcwd(ptr, num) != (sbyte*)0)
+      if (_getcwd(ptr, num) != null)
         break;
-      gej((void*)ptr);
-      ptr = (sbyte*)0;
+      gej(ptr);
+      ptr = null;
       num *= 2;
     }
     // 47 is '/' and 92 is '\\'. A path starting with '/' is taken as slash-separated; anything
     // else falls back to backslash.
     sbyte result = *ptr == 47 ? (sbyte)47 : (sbyte)92;
-    gej((void*)ptr);
+    gej(ptr);
     return result;
   }
 
@@ -157,7 +155,7 @@ internal partial class Module1 {
     // first call at time 100.0 with callType 0 fixes the start at 100.0 and returns 0. A later
     // call at 105.5 returns 5.5.
     if ((awy & 1) == 0) {
-      awy = (uint)(awy | 1);
+      awy |= 1;
       bool flag = false;
       try {
         // A positive callType becomes the start time. Zero or negative uses the current time.
@@ -167,7 +165,7 @@ internal partial class Module1 {
         // If the assignment throws, the bit is cleared again so the next call retries the setup
         // instead of reading an unset start.
         if (!flag) {
-          awy = (uint)(awy & -2);
+          awy &= ~1u;
         }
       }
     }
@@ -180,7 +178,7 @@ internal partial class Module1 {
   /// Divides the clock() tick count by 1000 to give seconds. Example: 2500 ticks gives 2.5.
   /// </summary>
   internal static double ReadClockSeconds() {
-    return (uint)Module1.clock() / (double)1000;
+    return (uint)clock() / 1000.0;
   }
 
 
@@ -211,7 +209,7 @@ internal partial class Module1 {
   /// The first pointer-sized field of the preprocess object is read as the solver pointer.
   /// </summary>
   internal static unsafe OsiSolverInterface* GetPreProcessSolver(CglPreProcess* _This) {
-    return (OsiSolverInterface*)(nint)(*(nint*)_This);
+    return *(OsiSolverInterface**)_This;
   }
 
   internal static unsafe void ResetCglLandPParameters(CglLandP.Parameters* target) {
@@ -226,7 +224,7 @@ internal partial class Module1 {
   /// Writes CbcMaxNumNode. ResetCbcSolver passes 0 here to stop the search.
   /// </summary>
   internal static unsafe bool SetCbcIntParamZero(CbcModel* _This, int value) {
-    return ebb((CbcModel*)_This, CbcModel.CbcIntParam.CbcMaxNumNode, value);
+    return ebb(_This, CbcModel.CbcIntParam.CbcMaxNumNode, value);
   }
 
   internal static unsafe int GetCbcIntParamZero(CbcModel* _This) {
@@ -300,7 +298,7 @@ internal partial class Module1 {
   /// limit (CbcMaximumSeconds) to zero. When asv is null nothing is done.
   /// </summary>
   internal static unsafe void ResetCbcSolver(int reason) {
-    if ((nint)Module1.asv != 0L) {
+    if (asv != null) {
       // The limits are set before edb is called, so they are already in place when it runs.
       Module1.SetCbcIntParamZero(Module1.asv, 0);
       Module1.SetCbcDblParamFive(Module1.asv, 0.0);
@@ -340,14 +338,10 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe void* DisposeClpSimplex(ClpSimplex* _This, uint flags) {
     gby(_This);
-    void* ptr;
     if ((flags & 1) != 0) {
-      ptr = (void*)_This;
-      Module1.delete(ptr);
+      delete(_This);
     }
-    ptr = _This;
-    nint num = (nint)ptr;
-    return (void*)num;
+    return _This;
   }
 
 
@@ -383,17 +377,17 @@ internal partial class Module1 {
 
 
   internal static unsafe void FreeStdCz(std.di* _This, std.cz* _Ptr, ulong count) {
-    Module1.delete((void*)_Ptr);
+    delete(_Ptr);
   }
 
 
   internal static unsafe void FreeAuxCont(std.dn* _This, std._Aux_cont* _Ptr, ulong count) {
-    Module1.delete((void*)_Ptr);
+    delete(_Ptr);
   }
 
 
   internal static unsafe void FreeIntBuffer(std.dp* _This, int* _Ptr, ulong count) {
-    Module1.delete((void*)_Ptr);
+    delete(_Ptr);
   }
 
 
@@ -426,7 +420,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe bool NotEqualStdCr(std.cr* lhs, std.cr* rhs) {
-    return !eik((std.cr*)lhs, (std.cr*)rhs);
+    return !eik(lhs, rhs);
   }
 
 
@@ -451,17 +445,17 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe double* CloneDoubleArray(double* array, int size) {
     double* result;
-    if ((nint)array != 0L) {
+    if (array != null) {
       // 2305843009213693951 is ulong.MaxValue / 8. Any larger count, including a negative size
       // cast to ulong, asks for ulong.MaxValue bytes instead of letting size * 8 wrap to a small
       // number. Example: size 3 requests 24 bytes.
       double* ptrCopy = (double*)gfv((ulong)size <= 2305843009213693951L
                                   ? unchecked((ulong)((long)size * 8))
                                   : ulong.MaxValue);
-      memcpy((void*)ptrCopy, (void*)array, (ulong)size * 8);
+      memcpy(ptrCopy, array, (ulong)size * 8);
       result = ptrCopy;
     } else
-      result = (double*)0;
+      result = null;
     return result;
   }
 
@@ -544,7 +538,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void ConstructStdCzAt(std.di* _This, std.cz* _Ptr, std.cz* _Val) {
-    ekh((std.cz*)_Ptr, (std.cz*)_Val);
+    ekh(_Ptr, _Val);
   }
 
 
@@ -568,12 +562,9 @@ internal partial class Module1 {
   internal static unsafe void* DeallocateStdCz(std.cz* _Ptr, uint flags) {
     fxr(_Ptr);
     if ((flags & 1) != 0) {
-      void* ptr = (void*)_Ptr;
-      Module1.delete(ptr);
+      delete(_Ptr);
     }
-    void* ptr2 = _Ptr;
-    nint num = (nint)ptr2;
-    return (void*)num;
+    return _Ptr;
   }
 
   internal static unsafe std.random_access_iterator_tag* RandomAccessTagForInt(std.random_access_iterator_tag* result, int** iterator) {
@@ -819,7 +810,7 @@ internal partial class Module1 {
   /// the CbcOsiSolver base part is assigned, then esw copies the rest from rhs.
   /// </summary>
   internal static unsafe OsiSolverLink* AssignOsiSolverLink(OsiSolverLink* _This, OsiSolverLink* rhs) {
-    if ((nint)_This != (nint)rhs) {
+    if (_This != rhs) {
       esv(_This, false);
       ghd((CbcOsiSolver*)_This, (CbcOsiSolver*)rhs);
       esw(_This, rhs);
@@ -833,7 +824,7 @@ internal partial class Module1 {
   /// gmu.
   /// </summary>
   internal static unsafe OsiOldLinkBranchingObject* AssignOsiOldLinkBranchingObject(OsiOldLinkBranchingObject* _This, OsiOldLinkBranchingObject* rhs) {
-    if ((nint)_This != (nint)rhs) {
+    if (_This != rhs) {
       gmu((OsiSOSBranchingObject*)_This, (OsiSOSBranchingObject*)rhs);
     }
     return _This;
@@ -844,7 +835,7 @@ internal partial class Module1 {
   /// Self-assignment is a no-op. Otherwise only the OsiSimpleInteger part is assigned through gna.
   /// </summary>
   internal static unsafe OsiSimpleFixedInteger* AssignOsiSimpleFixedInteger(OsiSimpleFixedInteger* _This, OsiSimpleFixedInteger* rhs) {
-    if ((nint)_This != (nint)rhs) {
+    if (_This != rhs) {
       gna((OsiSimpleInteger*)_This, (OsiSimpleInteger*)rhs);
     }
     return _This;
@@ -854,7 +845,7 @@ internal partial class Module1 {
   /// Self-assignment is a no-op. Otherwise only the CglStored part is assigned through gfr.
   /// </summary>
   internal static unsafe CglTemporary* AssignCglTemporary(CglTemporary* _This, CglTemporary* rhs) {
-    if ((nint)_This != (nint)rhs) {
+    if (_This != rhs) {
       gfr((CglStored*)_This, (CglStored*)rhs);
     }
     return _This;
@@ -891,7 +882,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void FreeOsiRowCutBuffer(std.ds* _This, OsiRowCut** _Ptr, ulong count) {
-    Module1.delete((void*)_Ptr);
+    delete(_Ptr);
   }
 
 
@@ -914,27 +905,27 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe byte* CloneByteArray(byte* array, int size) {
     byte* result;
-    if ((nint)array != 0L) {
+    if (array != null) {
       byte* ptrCopy = (byte*)gfv((ulong)size);
-      memcpy((void*)ptrCopy, (void*)array, (ulong)size);
+      memcpy(ptrCopy, array, (ulong)size);
       result = ptrCopy;
     } else
-      result = (byte*)0;
+      result = null;
     return result;
   }
 
   internal static unsafe int* CloneIntArray(int* array, int size) {
     int* result;
-    if ((nint)array != 0L) {
+    if (array != null) {
       // Same guard as CloneDoubleArray with 4-byte elements: 4611686018427387903 is ulong.MaxValue
       // / 4. Example: size 5 requests 20 bytes.
       int* ptrCopy = (int*)gfv((ulong)size <= 4611686018427387903L
                                ? unchecked((ulong)((long)size * 4))
                                : ulong.MaxValue);
-      memcpy((void*)ptrCopy, (void*)array, (ulong)size * 4);
+      memcpy(ptrCopy, array, (ulong)size * 4);
       result = ptrCopy;
     } else
-      result = (int*)0;
+      result = null;
     return result;
   }
 
@@ -1012,7 +1003,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void SwapDoublePointers(double* _Left, double* _Right) {
-    SwapDoubleValues((double*)_Left, (double*)_Right);
+    SwapDoubleValues(_Left, _Right);
   }
 
   internal static unsafe long* NullLongTagForDouble(double* first) {
@@ -1065,7 +1056,7 @@ internal partial class Module1 {
 
   internal static unsafe void SwapDoubleValues(double* _Left, double* _Right) {
     // Swapping a location with itself is skipped. The result would be the same either way.
-    if ((nint)_Left != (nint)_Right) {
+    if (_Left != _Right) {
       double value = *_Left;
       *_Left = *_Right;
       *_Right = value;
@@ -1094,7 +1085,7 @@ internal partial class Module1 {
   /// Same conversion as ReadClockSeconds: 2500 ticks gives 2.5 seconds.
   /// </summary>
   internal static double ReadClockSecondsB() {
-    return (uint)Module1.clock() / (double)1000;
+    return (uint)clock() / 1000.0;
   }
 
   internal static double ZeroTimeC() {
@@ -1129,7 +1120,7 @@ internal partial class Module1 {
   /// True when the two values share at least one set bit. A zero mask on either side gives false.
   /// </summary>
   internal static unsafe bool HasFlagBits(std.ma* _This) {
-    return (*(int*)fnq((std.ma*)_This) & (int)fnr((std.ma*)_This)) != 0;
+    return (*fnq(_This) & fnr(_This)) != 0;
   }
 
   internal static unsafe void ResetStdMc(std.mc* target) {
