@@ -105,9 +105,9 @@ internal partial class Module1 {
       ptr = null;
       num *= 2;
     }
-    // 47 is '/' and 92 is '\\'. A path starting with '/' is taken as slash-separated; anything
+    // A path starting with '/' is taken as slash-separated; anything
     // else falls back to backslash.
-    sbyte result = *ptr == 47 ? (sbyte)47 : (sbyte)92;
+    sbyte result = *ptr == '/' ? (sbyte)'/' : (sbyte)'\\';
     gej(ptr);
     return result;
   }
@@ -149,8 +149,7 @@ internal partial class Module1 {
   /// returns the start time itself instead of an interval.
   /// </summary>
   internal static double CoinWallclockTime(double callType) {
-    double result = CoinGetTimeOfDay();
-    double result2;
+    double now = CoinGetTimeOfDay();
     // Bit 0 of awy guards the one-time setup, so the start time is captured only once. Example: a
     // first call at time 100.0 with callType 0 fixes the start at 100.0 and returns 0. A later
     // call at 105.5 returns 5.5.
@@ -159,7 +158,7 @@ internal partial class Module1 {
       bool flag = false;
       try {
         // A positive callType becomes the start time. Zero or negative uses the current time.
-        avm = callType > 0.0 ? callType : result;
+        avm = callType > 0.0 ? callType : now;
         flag = true;
       } finally {
         // If the assignment throws, the bit is cleared again so the next call retries the setup
@@ -169,8 +168,7 @@ internal partial class Module1 {
         }
       }
     }
-    result2 = callType < 0.0 ? avm : result - avm;
-    return result2;
+    return callType < 0.0 ? avm : now - avm;
   }
 
 
@@ -327,8 +325,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe int callCbc(sbyte* input2, CbcModel* babSolver) {
     Module1.CbcMain0(babSolver);
-    int result = Module1.callCbc1(input2, babSolver);
-    return result;
+    return callCbc1(input2, babSolver);
   }
 
 
@@ -351,8 +348,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe int CbcMain(int argc, sbyte** argv, CbcModel* model) {
     CbcMain0(model);
-    int result = CbcMain1(argc, argv, model);
-    return result;
+    return CbcMain1(argc, argv, model);
   }
 
 
@@ -894,7 +890,7 @@ internal partial class Module1 {
   internal static unsafe ulong MaxOsiRowCutSize(std.ds* _This) {
     ulong num = 2305843009213693951uL;
     // The result is floored at 1, so this maximum is never zero.
-    ulong result = (ulong)((num > 0L) ? (long)num : 1);
+    ulong result = num > 0L ? num : 1;
     return result;
   }
 
