@@ -32,7 +32,7 @@ internal partial class Module1 {
   internal static unsafe sbyte* _getcwd(sbyte* buffer, int size) {
     byte[] path = Encoding.UTF8.GetBytes(Directory.GetCurrentDirectory() + "\0");
     if (path.Length > size)
-      return (sbyte*)0;
+      return null;
     Marshal.Copy(path, 0, (nint)buffer, path.Length);
     return buffer;
   }
@@ -51,7 +51,7 @@ internal partial class Module1 {
   internal static unsafe sbyte* gzi(sbyte* _Str, int _Ch) {
     for (; *_Str != (sbyte)_Ch; _Str++) {
       if (*_Str == 0)
-        return (sbyte*)0;
+        return null;
     }
     return _Str;
   }
@@ -64,7 +64,7 @@ internal partial class Module1 {
       if (_SubStr[i] == 0)
         return _Str;
       if (*_Str == 0)
-        return (sbyte*)0;
+        return null;
     }
   }
 

@@ -156,7 +156,7 @@ internal partial class Module1 {
 
   internal static unsafe void fxr(std.cz* _Ptr) {
     gej(_Ptr->Text);
-    _Ptr->Text = (sbyte*)0;
+    _Ptr->Text = null;
   }
 
   internal static unsafe void fyl(std.cz* _Left, std.cz* _Right) {
@@ -164,14 +164,14 @@ internal partial class Module1 {
   }
 
   internal static unsafe void egw(std.StdBlockC* _This) {
-    FreeAuxCont((std.dn*)0, _This->Base.Owned, 1);
+    FreeAuxCont(null, _This->Base.Owned, 1);
     _This->Base.Owned = null;
   }
 
   internal static unsafe void ehg(std.StdBlockD* _This) {
     for (std.cz* ptr = _This->First; ptr != _This->Last; ptr++)
-      DestroyStdCzAt((std.di*)0, ptr);
-    FreeStdCz((std.di*)0, _This->First, (ulong)(_This->End - _This->First));
+      DestroyStdCzAt(null, ptr);
+    FreeStdCz(null, _This->First, (ulong)(_This->End - _This->First));
     _This->First = _This->Last = _This->End = null;
     egw(&_This->Base);
   }
